@@ -1,5 +1,4 @@
 using System.Linq;
-using Daldenia.Toolkits;
 using Xunit;
 
 namespace Daldenia.Toolkits.Tests

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Daldenia.Toolkits;
 using Xunit;
 
 namespace Daldenia.Toolkits.Tests

@@ -1,4 +1,3 @@
-using Daldenia.Toolkits;
 using Xunit;
 
 namespace Daldenia.Toolkits.Tests

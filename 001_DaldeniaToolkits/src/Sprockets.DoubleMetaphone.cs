@@ -35,6 +35,9 @@ namespace Daldenia.Toolkits
             private readonly bool slavoGermanic;
             private int current;
 
+            /// <summary>
+            /// Takes the word's letters and spaces, in upper case.
+            /// </summary>
             public DoubleMetaphoneEncoder(string word)
             {
                 var sb = new StringBuilder();
@@ -53,11 +56,17 @@ namespace Daldenia.Toolkits
                 this.slavoGermanic = this.w.Contains("W") || this.w.Contains("K") || this.w.Contains("CZ") || this.w.Contains("WITZ");
             }
 
+            /// <summary>
+            /// The primary key, at most four characters.
+            /// </summary>
             public string Primary
             {
                 get { return Truncate(this.primary); }
             }
 
+            /// <summary>
+            /// The secondary key, at most four characters.
+            /// </summary>
             public string Secondary
             {
                 get { return Truncate(this.secondary); }
@@ -120,6 +129,9 @@ namespace Daldenia.Toolkits
                 this.current += this.At(this.current + 1) == c ? 2 : 1;
             }
 
+            /// <summary>
+            /// Builds both keys until each has four characters or the word ends.
+            /// </summary>
             public void Encode()
             {
                 if (this.length == 0)
