@@ -89,7 +89,7 @@ namespace Daldenia.Toolkits
 
             private bool IsVowel(int position)
             {
-                return "AEIOUY".IndexOf(this.At(position)) >= 0 && this.At(position) != '\0';
+                return "AEIOUY".IndexOf(this.At(position)) >= 0;
             }
 
             private bool StringAt(int start, params string[] options)

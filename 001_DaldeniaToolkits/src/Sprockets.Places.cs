@@ -268,7 +268,7 @@ namespace Daldenia.Toolkits
                 return false;
             }
 
-            var area = PostcodePattern.Match(formatted.Replace(" ", string.Empty)).Groups[1].Value;
+            var area = new string(formatted.TakeWhile(char.IsLetter).ToArray());
             return this.postcodeRegions[region].Contains(area);
         }
     }

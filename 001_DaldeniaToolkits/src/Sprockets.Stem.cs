@@ -89,8 +89,8 @@ namespace Daldenia.Toolkits
                 w = w.Substring(0, w.Length - 1) + "i";
             }
 
-            w = ReplaceSuffix(w, PorterStep2, 0);
-            w = ReplaceSuffix(w, PorterStep3, 0);
+            w = ReplaceSuffix(w, PorterStep2);
+            w = ReplaceSuffix(w, PorterStep3);
 
             // Step 4: remove a suffix where the stem keeps a measure above one.
             foreach (var suffix in PorterStep4)
@@ -129,16 +129,16 @@ namespace Daldenia.Toolkits
 
         /// <summary>
         /// Replaces the first listed suffix the word ends with, where the stem's measure is above
-        /// the given one.
+        /// zero.
         /// </summary>
-        private static string ReplaceSuffix(string w, string[][] rules, int minMeasure)
+        private static string ReplaceSuffix(string w, string[][] rules)
         {
             foreach (var rule in rules)
             {
                 if (w.EndsWith(rule[0], StringComparison.Ordinal))
                 {
                     var stem = w.Substring(0, w.Length - rule[0].Length);
-                    return Measure(stem) > minMeasure ? stem + rule[1] : w;
+                    return Measure(stem) > 0 ? stem + rule[1] : w;
                 }
             }
 
