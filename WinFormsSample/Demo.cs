@@ -40,7 +40,7 @@ namespace WinFormsSample
                 // raises its change handler, which calls into the toolkit.
                 this.sprock = new Sprockets();
                 // The reader is built on the toolkit instance, so it can only be created after it.
-                this.tdr = new TextDataReader(sprock);
+                this.tdr = new TextDataReader(this.sprock);
 
                 // This raises postcodeWithinChoice_SelectedIndexChanged, which runs method 19
                 // once. The next line then switches back to method 0. It also leaves the combo at
@@ -320,9 +320,8 @@ namespace WinFormsSample
                     break;
 
                 case 17:
-                    UKTelephoneTypes telType;
                     var telNo = string.Empty;
-                    telType = this.sprock.IsUKTelephone(this.txtInput.Text, out telNo);
+                    var telType = this.sprock.IsUKTelephone(this.txtInput.Text, out telNo);
                     this.txtOutput.Text = telType.ToString() + "\r\nFormatted: " + telNo;
                     break;
 
@@ -375,23 +374,21 @@ namespace WinFormsSample
                     this.txtOutput.Text = string.Empty;
                     foreach (var n in names)
                     {
-                        var soundex = this.sprock.MatchKey(n, MatchKeyMethods.SoundEx);
-                        this.txtOutput.Text += n + " = " + soundex + " (SoundEx)\r\n";
+                        var matchKey = this.sprock.MatchKey(n, MatchKeyMethods.SoundEx);
+                        this.txtOutput.Text += n + " = " + matchKey + " (SoundEx)\r\n";
 
-                        soundex = this.sprock.MatchKey(n, MatchKeyMethods.NYSIIS);
-                        this.txtOutput.Text += n + " = " + soundex + " (NYSIIS)\r\n";
+                        matchKey = this.sprock.MatchKey(n, MatchKeyMethods.NYSIIS);
+                        this.txtOutput.Text += n + " = " + matchKey + " (NYSIIS)\r\n";
 
-                        var soundexSecondary = string.Empty;
-                        soundex = this.sprock.MatchKey(n, MatchKeyMethods.DoubleMetaPhone, out soundexSecondary);
-                        this.txtOutput.Text += n + " = " + soundex + " / " + soundexSecondary + " (DoubleMetaPhone)\r\n";
+                        var matchKeySecondary = string.Empty;
+                        matchKey = this.sprock.MatchKey(n, MatchKeyMethods.DoubleMetaPhone, out matchKeySecondary);
+                        this.txtOutput.Text += n + " = " + matchKey + " / " + matchKeySecondary + " (DoubleMetaPhone)\r\n";
 
-                        ushort nSoundex;
-                        ushort nSoundexSecondary;
+                        ushort numericKeySecondary;
                         // This overload returns the numeric keys as ushort values, primary as the
                         // result and secondary via out.
-                        nSoundex = this.sprock.MatchKey(n, out nSoundexSecondary);
-                        soundex = nSoundex.ToString();
-                        this.txtOutput.Text += n + " = " + soundex + " / " + nSoundexSecondary.ToString() + " (NumericDoubleMetaPhone)\r\n";
+                        var numericKey = this.sprock.MatchKey(n, out numericKeySecondary);
+                        this.txtOutput.Text += n + " = " + numericKey + " / " + numericKeySecondary + " (NumericDoubleMetaPhone)\r\n";
                         this.txtOutput.Text += "\r\n";
                     }
                     break;
