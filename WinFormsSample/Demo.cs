@@ -409,9 +409,9 @@ namespace WinFormsSample
                     break;
 
                 case 27:
-                    var bgrams = this.sprock.BiGram(this.txtInput.Text);
+                    var bigrams = this.sprock.BiGram(this.txtInput.Text);
                     this.txtOutput.Text = string.Empty;
-                    foreach (var b in bgrams)
+                    foreach (var b in bigrams)
                     {
                         this.txtOutput.Text += b + "\r\n";
                     }
